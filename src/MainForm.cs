@@ -29,6 +29,7 @@ using ToolStripLabel = DallaRia.UtilityOld.Windows.Controls.ToolStripLabel;
 using ToolStripMenuItem = DallaRia.UtilityOld.Windows.Controls.ToolStripMenuItem;
 using ToolStripSeparator = DallaRia.UtilityOld.Windows.Controls.ToolStripSeparator;
 using ToolStripStatusLabel = DallaRia.UtilityOld.Windows.Controls.ToolStripStatusLabel;
+using ContextMenuStrip = System.Windows.Forms.ContextMenuStrip;
 
 /// <summary>
 /// Main window. When minimized it lives only in the tray. It receives file paths from a second
@@ -814,7 +815,7 @@ internal class MainForm : Form
     /// </summary>
     private void ShowScreenControlNameUsage()
     {
-        AppState.AnalyticsController.TrackScreenControlName(CurrentScreenControlName);
+        AppState.AnalyticsController.TrackScreen(CurrentScreenControlName);
     }
 
     /// <summary>
@@ -885,7 +886,7 @@ internal class MainForm : Form
             {
                 openFileDialog.Title = Resources.DIALOG_SAVEFILE_EXTERNALAPP;
 
-                if (MainFormModel.HasResult)
+                if (MainFormModel.HasExternalApp)
                 {
                     openFileDialog.FileName = MainFormModel.ExternalApp;
                 }
@@ -2155,9 +2156,9 @@ internal class MainForm : Form
     {
         try
         {
-            // The cut-off is compared against local time. A parse error or any later failure is
-            // swallowed by the empty catch below.
-            var isAfterLaunch = DateTime.Now >= DateTime.Parse("8/31/2024");
+            // The cut-off (31 August, parsed with the invariant culture) is compared against local
+            // time. Any failure is swallowed by the empty catch below.
+            var isAfterLaunch = DateTime.Now >= DateTime.Parse("8/31/2024", System.Globalization.CultureInfo.InvariantCulture);
 
             if (isAfterLaunch)
             {

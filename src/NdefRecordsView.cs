@@ -9,7 +9,7 @@ using DallaRia.NfcOld.Ndef;
 using DallaRia.NfcOld.Reader;
 using DallaRia.NfcOld.Records;
 using DallaRia.NfcOld.Records.Windows.Actions;
-using DallaRia.NfcOld.Records.Windows.UI;
+using DallaRia.WindowsApp.Nfc.Records;
 using DallaRia.NfcOld.Util;
 using DallaRia.UtilityOld;
 using DallaRia.UtilityOld.Errors;
@@ -229,7 +229,7 @@ internal sealed class NdefRecordsView : AppControls.View
             else
             {
                 // With no tag present, the chip is cleared along with the tag model.
-                AppState.NfcController.NfcChip = null;
+                AppState.NfcController.nfcChip = null;
                 this.ClearTagModel(null);
             }
         }
@@ -257,7 +257,7 @@ internal sealed class NdefRecordsView : AppControls.View
                     if (ndefTechnology.Connect())
                     {
                         var nfcChip = tag.NfcChip;
-                        AppState.NfcController.NfcChip = nfcChip;
+                        AppState.NfcController.nfcChip = nfcChip;
 
                         result.Uid = ndefTechnology.TagUIDString();
                         result.ReadOnly = ndefTechnology.IsWritable == false;
@@ -321,7 +321,7 @@ internal sealed class NdefRecordsView : AppControls.View
                 {
                     AppState.PlayTagReadSound();
 
-                    AppState.AnalyticsController.CaptureTagReadView(this.CurrentScreenControlName, tagModel);
+                    AppState.AnalyticsController.TrackTagEvent(this.CurrentScreenControlName, tagModel);
 
                     this.SetRecords(tagModel.Records);
                     if (this.NdefViewModel.HasRecords)
@@ -973,7 +973,7 @@ internal sealed class NdefRecordsView : AppControls.View
         {
             form.ShowDialog(this);
         }
-        AppState.AnalyticsController.CaptureView(this.CurrentScreenControlName);
+        AppState.AnalyticsController.TrackScreen(this.CurrentScreenControlName);
 
         this.SetNfcTagChangedHandler();
     }

@@ -192,11 +192,11 @@ static class Program
         var isAlreadyRunning = ProcessHelper.IsCurrentProcessAlreadyRunning();
         if (isAlreadyRunning)
         {
-            // Only a file path is forwarded to the running copy, over the "DallaRiaWindowsApp"
+            // Only a file path is sent to the running copy over MainForm's EncodedStrings.WindowsApp
             // pipe, waiting up to one second. A second launch without a file simply exits.
             if (!string.IsNullOrEmpty(AppState.NfcFileToOpen))
             {
-                using (var client = new NamedPipeClient("DallaRiaWindowsApp"))
+                using (var client = new NamedPipeClient(EncodedStrings.WindowsApp))
                 {
                     client.Send(AppState.NfcFileToOpen, TimeSpan.FromSeconds(1));
                 }

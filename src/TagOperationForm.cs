@@ -192,7 +192,7 @@ sealed partial class TagOperationForm : DallaRia.UtilityOld.Windows.Controls.For
             TagOperationFormModel.TagModel = tagModel;
             // Counts successes only, and this count drives the fifth-tag prompt.
             TagOperationFormModel.TagOperationCount++;
-            AppState.AnalyticsController.OperateTag(OperationMode, CurrentScreenControlName, tagModel, nfcReaderName);
+            AppState.AnalyticsController.TrackNfcOperation(OperationMode, CurrentScreenControlName, tagModel, nfcReaderName);
         }
         else
         {

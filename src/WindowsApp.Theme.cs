@@ -148,7 +148,7 @@ internal sealed class NfcManager : IDisposable
             screenName = sender.ToString();
         }
 
-        AppState.AnalyticsController.SendEvent(screenName, args);
+        AppState.AnalyticsController.TrackRecordAction(screenName, args);
     }
 
 }

@@ -118,10 +118,13 @@ namespace DallaRia.NfcOld
                             key = tagKey;
                         }
                     }
-                    if (key != tagKey)
+                    // Without a subscriber the tag stays unreported, so one that lies on the reader
+                    // at start is read as soon as a handler is attached.
+                    var handler = NfcTagChanged;
+                    if (key != tagKey && handler != null)
                     {
                         tagKey = key;
-                        Raise(() => NfcTagChanged?.Invoke(this, new NfcTagChangedEventArgs(tag)));
+                        Raise(() => handler(this, new NfcTagChangedEventArgs(tag)));
                     }
                 }
                 Thread.Sleep(NfcReader.DefaultReaderPollInterval);

@@ -189,7 +189,7 @@ namespace DallaRia.WindowsApp.Main
                 // Selected can carry no page, so a page view is tracked only when a page was
                 // actually selected.
                 if (e.TabPage != null)
-                    AppState.AnalyticsController.TrackPageView(CurrentScreenControlName);
+                    AppState.AnalyticsController.TrackScreen(CurrentScreenControlName);
             }
             catch (Exception ex)
             {

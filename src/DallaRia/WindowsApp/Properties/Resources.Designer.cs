@@ -84,6 +84,30 @@ namespace DallaRia.WindowsApp.Properties
             }
         }
 
+        internal static string APP_TITLE_DISPLAYNAME
+        {
+            get
+            {
+                return ResourceManager.GetString("APP_TITLE_DISPLAYNAME", resourceCulture);
+            }
+        }
+
+        internal static string APP_TITLE_DISPLAYNAME_VERSION
+        {
+            get
+            {
+                return ResourceManager.GetString("APP_TITLE_DISPLAYNAME_VERSION", resourceCulture);
+            }
+        }
+
+        internal static string APP_WARNING_TITLE
+        {
+            get
+            {
+                return ResourceManager.GetString("APP_WARNING_TITLE", resourceCulture);
+            }
+        }
+
         internal static Bitmap Cart_16
         {
             get
@@ -129,12 +153,44 @@ namespace DallaRia.WindowsApp.Properties
             }
         }
 
+        internal static string CommunityMessageDialog
+        {
+            get
+            {
+                return ResourceManager.GetString("CommunityMessageDialog", resourceCulture);
+            }
+        }
+
         internal static Bitmap Copy_16
         {
             get
             {
                 object obj = ResourceManager.GetObject("Copy_16", resourceCulture);
                 return ((Bitmap)(obj));
+            }
+        }
+
+        internal static string DIALOG_SAVEFILE_EXTERNALAPP
+        {
+            get
+            {
+                return ResourceManager.GetString("DIALOG_SAVEFILE_EXTERNALAPP", resourceCulture);
+            }
+        }
+
+        internal static string DIALOG_SAVEFILE_FILENAME_RESULTS
+        {
+            get
+            {
+                return ResourceManager.GetString("DIALOG_SAVEFILE_FILENAME_RESULTS", resourceCulture);
+            }
+        }
+
+        internal static string DIALOG_SAVEFILE_TITLE
+        {
+            get
+            {
+                return ResourceManager.GetString("DIALOG_SAVEFILE_TITLE", resourceCulture);
             }
         }
 
@@ -337,6 +393,14 @@ namespace DallaRia.WindowsApp.Properties
             }
         }
 
+        internal static string Liked
+        {
+            get
+            {
+                return ResourceManager.GetString("Liked", resourceCulture);
+            }
+        }
+
         internal static Bitmap Lock_16
         {
             get
@@ -352,6 +416,302 @@ namespace DallaRia.WindowsApp.Properties
             {
                 object obj = ResourceManager.GetObject("Log_16", resourceCulture);
                 return ((Bitmap)(obj));
+            }
+        }
+
+        internal static string MENU_CLEAR
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_CLEAR", resourceCulture);
+            }
+        }
+
+        internal static string MENU_FILE
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_FILE", resourceCulture);
+            }
+        }
+
+        internal static string MENU_FILE_EXIT
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_FILE_EXIT", resourceCulture);
+            }
+        }
+
+        internal static string MENU_FILE_OPTIONS_AUTOCOPY_OPTIONS_OPENURLINSAMEWINDOW
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_FILE_OPTIONS_AUTOCOPY_OPTIONS_OPENURLINSAMEWINDOW", resourceCulture);
+            }
+        }
+
+        internal static string MENU_FILE_OPTIONS_AUTOSTART
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_FILE_OPTIONS_AUTOSTART", resourceCulture);
+            }
+        }
+
+        internal static string MENU_FILE_OPTIONS_CLEAROPTIONS
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_FILE_OPTIONS_CLEAROPTIONS", resourceCulture);
+            }
+        }
+
+        internal static string MENU_FILE_OPTIONS_CLEARRECORDSWHENNFCTAGREMOVED
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_FILE_OPTIONS_CLEARRECORDSWHENNFCTAGREMOVED", resourceCulture);
+            }
+        }
+
+        internal static string MENU_FILE_OPTIONS_PROMPTTOOVERWRITEWHENNFCTAGTOUCHED
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_FILE_OPTIONS_PROMPTTOOVERWRITEWHENNFCTAGTOUCHED", resourceCulture);
+            }
+        }
+
+        internal static string MENU_NFCREADERTYPE
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_NFCREADERTYPE", resourceCulture);
+            }
+        }
+
+        internal static string MENU_NFCREADERTYPE_PCSC
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_NFCREADERTYPE_PCSC", resourceCulture);
+            }
+        }
+
+        internal static string MENU_NFCREADERTYPE_SERIAL
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_NFCREADERTYPE_SERIAL", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_APPENABLED
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_APPENABLED", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_AUTOCOPY
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_AUTOCOPY", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_AUTOCOPY1_DATA_RECORDS
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_AUTOCOPY1_DATA_RECORDS", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_AUTOCOPY1_DATA_RECORDSTEXT
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_AUTOCOPY1_DATA_RECORDSTEXT", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_AUTOCOPY1_UID
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_AUTOCOPY1_UID", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_AUTOCOPY_APPEND
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_AUTOCOPY_APPEND", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_AUTOPERFORMFIRSTRECORDACTION
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_AUTOPERFORMFIRSTRECORDACTION", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_COPY_REVERT_APPEND_OPTIONS_ENTER
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_COPY_REVERT_APPEND_OPTIONS_ENTER", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_COPY_REVERT_APPEND_OPTIONS_TAB
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_COPY_REVERT_APPEND_OPTIONS_TAB", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_EXTERNALAPPGROUP_RESULTFILEGROUP_CLEARFILE
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_EXTERNALAPPGROUP_RESULTFILEGROUP_CLEARFILE", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_RESULTFILEGROUP_EXTERNALAPP_SAVEEXE
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_RESULTFILEGROUP_EXTERNALAPP_SAVEEXE", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_RESULTFILEGROUP_SAVEFILE
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_RESULTFILEGROUP_SAVEFILE", resourceCulture);
+            }
+        }
+
+        internal static string MENU_OPTIONS_SPEAKER
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_OPTIONS_SPEAKER", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_COMMUNITY
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_COMMUNITY", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_COMMUNITY_CLOTHING
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_COMMUNITY_CLOTHING", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_COMMUNITY_CLOTHING_OPENWEBSITE
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_COMMUNITY_CLOTHING_OPENWEBSITE", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_COMMUNITY_CLOTHING_ORDERONLINE
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_COMMUNITY_CLOTHING_ORDERONLINE", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_COMMUNITY_FACEBOOK
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_COMMUNITY_FACEBOOK", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_COMMUNITY_X
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_COMMUNITY_X", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_COMMUNITY_YOUTUBE
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_COMMUNITY_YOUTUBE", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_EVENTS
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_EVENTS", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_HELP_TEXT
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_HELP_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string MENU_TOOLS_RESULTFILEGROUP
+        {
+            get
+            {
+                return ResourceManager.GetString("MENU_TOOLS_RESULTFILEGROUP", resourceCulture);
+            }
+        }
+
+        internal static string MESSAGE_OPTIONSCLEARED
+        {
+            get
+            {
+                return ResourceManager.GetString("MESSAGE_OPTIONSCLEARED", resourceCulture);
             }
         }
 
@@ -424,6 +784,14 @@ namespace DallaRia.WindowsApp.Properties
             {
                 object obj = ResourceManager.GetObject("Record_16", resourceCulture);
                 return ((Bitmap)(obj));
+            }
+        }
+
+        internal static string REDIRECT_STORE_READERS
+        {
+            get
+            {
+                return ResourceManager.GetString("REDIRECT_STORE_READERS", resourceCulture);
             }
         }
 
@@ -520,6 +888,46 @@ namespace DallaRia.WindowsApp.Properties
             get
             {
                 return ResourceManager.GetStream("tag_read", resourceCulture);
+            }
+        }
+
+        internal static string TOOLS_COMMUNITY_APP
+        {
+            get
+            {
+                return ResourceManager.GetString("TOOLS_COMMUNITY_APP", resourceCulture);
+            }
+        }
+
+        internal static string TOOLSTRIP_TOOLS_ENCODERBUTTON_TEXT
+        {
+            get
+            {
+                return ResourceManager.GetString("TOOLSTRIP_TOOLS_ENCODERBUTTON_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TOOLSTRIPBUTTON_FILE_HELP_ABOUT_TEXT
+        {
+            get
+            {
+                return ResourceManager.GetString("TOOLSTRIPBUTTON_FILE_HELP_ABOUT_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TOOLSTRIPITEM_NOTIFYMENU_SHOW
+        {
+            get
+            {
+                return ResourceManager.GetString("TOOLSTRIPITEM_NOTIFYMENU_SHOW", resourceCulture);
+            }
+        }
+
+        internal static string TOOLSTRIPITEM_TOOLS_EVENTS_COPYMENU
+        {
+            get
+            {
+                return ResourceManager.GetString("TOOLSTRIPITEM_TOOLS_EVENTS_COPYMENU", resourceCulture);
             }
         }
 

@@ -1,4 +1,4 @@
-using DallaRia.Nfc.Records;
+using DallaRia.NfcOld.Records;
 
 namespace DallaRia.WindowsApp.Nfc.Records
 {

@@ -1,7 +1,7 @@
 using System;
-using DallaRia.Nfc.Records;
-using DallaRia.Nfc.Records.Actions;
-using DallaRia.Utility.Windows.ComponentModel;
+using DallaRia.NfcOld.Records;
+using DallaRia.NfcOld.Records.Windows.Actions;
+using DallaRia.UtilityOld.ComponentModel;
 using System.Drawing;
 
 namespace DallaRia.WindowsApp.Nfc.Records
@@ -12,9 +12,9 @@ namespace DallaRia.WindowsApp.Nfc.Records
 	/// </summary>
 	internal class RecordControlModel : Model
 	{
-		private DallaRia.Nfc.Records.Record record { get; set; }
+		private DallaRia.NfcOld.Records.Record record { get; set; }
 
-		public DallaRia.Nfc.Records.Record Record
+		public DallaRia.NfcOld.Records.Record Record
 		{
 			get { return this.record; }
 			set
@@ -97,7 +97,7 @@ namespace DallaRia.WindowsApp.Nfc.Records
 			}
 		}
 
-		public DallaRia.Nfc.Records.Actions.Action PrimaryAction
+		public RecordAction PrimaryAction
 		{
 			get { return Record.PrimaryAction; }
 		}

@@ -1,6 +1,6 @@
 using System.Drawing;
-using DallaRia.Nfc.Records;
-using DallaRia.Utility.Windows.ComponentModel;
+using DallaRia.NfcOld.Records;
+using DallaRia.UtilityOld.ComponentModel;
 
 namespace DallaRia.WindowsApp.Nfc.Records
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using DallaRia.Nfc.Ndef;
-using DallaRia.Nfc.Records;
-using DallaRia.Nfc.Util;
+using DallaRia.NfcOld.Ndef;
+using DallaRia.NfcOld.Records;
+using DallaRia.NfcOld.Util;
 using System;
 
 namespace DallaRia.WindowsApp.Nfc.Records
