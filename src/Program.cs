@@ -177,6 +177,7 @@ static class Program
             {
                 System.Windows.Forms.Application.Run(mainForm);
             }
+            AppState.Shutdown();
         }
         catch (Exception ex)
         {
