@@ -37,7 +37,9 @@ namespace DallaRia.UtilityOld
         {
             var current = Process.GetCurrentProcess();
             var runtime = current.MainModule.FileName;
-            var exeName = Path.GetFileName(Assembly.GetEntryAssembly().Location);
+            // A host without an entry assembly, such as a test runner, has no executable to look for.
+            var entryAssembly = Assembly.GetEntryAssembly();
+            var exeName = entryAssembly == null ? null : Path.GetFileName(entryAssembly.Location);
             foreach (var process in Process.GetProcesses())
             {
                 if (process.Id == current.Id)
@@ -45,13 +47,13 @@ namespace DallaRia.UtilityOld
                     continue;
                 }
 
-                if (process.ProcessName == current.ProcessName)
-                {
-                    return true;
-                }
-
                 try
                 {
+                    if (process.ProcessName == current.ProcessName)
+                    {
+                        return true;
+                    }
+
                     var arguments = File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0');
                     if (arguments.Any(argument => Path.GetFileName(argument) == exeName) && process.MainModule.FileName == runtime)
                     {

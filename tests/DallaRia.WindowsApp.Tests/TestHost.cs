@@ -124,16 +124,29 @@ namespace DallaRia.WindowsApp.Tests
         internal static void OnDialog(Action<Form> answer)
         {
             var known = Application.OpenForms.Cast<Form>().ToArray();
-            System.Threading.Timer timer = null;
-            timer = new System.Threading.Timer(state =>
+            // A thread of its own, not a pool timer: sounds and the main window's background tasks
+            // can hold the pool's few threads for seconds, and ticks queued meanwhile ran together.
+            new Thread(() =>
             {
-                var dialog = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Modal && f.Visible && !known.Contains(f));
-                if (dialog != null)
+                while (true)
                 {
-                    timer.Dispose();
-                    dialog.BeginInvoke((MethodInvoker)(() => answer(dialog)));
+                    Thread.Sleep(100);
+                    Form dialog;
+                    try
+                    {
+                        dialog = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Modal && f.Visible && !known.Contains(f));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        continue; // the list changed while it was read
+                    }
+                    if (dialog != null)
+                    {
+                        dialog.BeginInvoke((MethodInvoker)(() => answer(dialog)));
+                        return;
+                    }
                 }
-            }, null, 100, 100);
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>

@@ -12,6 +12,7 @@ namespace DallaRia.UtilityOld.Windows.Controls
     public class Form : System.Windows.Forms.Form
     {
         private readonly ModelBindings bindings = new ModelBindings();
+        private bool loadRaised;
 
         public Form()
         {
@@ -69,6 +70,19 @@ namespace DallaRia.UtilityOld.Windows.Controls
             where TControl : IBindableComponent
         {
             bindings.Add(control, controlProperty, modelProperty);
+        }
+
+        /// <summary>
+        /// Load is raised once, as on .NET; Mono raises it again each time the window is made anew,
+        /// for example when ShowInTaskbar changes.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!loadRaised)
+            {
+                loadRaised = true;
+                base.OnLoad(e);
+            }
         }
 
         protected override void OnShown(EventArgs e)

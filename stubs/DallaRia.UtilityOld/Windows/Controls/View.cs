@@ -12,6 +12,7 @@ namespace DallaRia.UtilityOld.Windows.Controls
     public class View : UserControl
     {
         private readonly ModelBindings bindings = new ModelBindings();
+        private bool loadRaised;
 
         public View()
         {
@@ -71,10 +72,18 @@ namespace DallaRia.UtilityOld.Windows.Controls
             bindings.Add(control, controlProperty, modelProperty);
         }
 
+        /// <summary>
+        /// Load and Loaded are raised once, as on .NET; Mono raises Load again each time the window
+        /// is made anew, for example when the form comes back from the tray.
+        /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            base.OnLoad(e);
-            Loaded?.Invoke(this, EventArgs.Empty);
+            if (!loadRaised)
+            {
+                loadRaised = true;
+                base.OnLoad(e);
+                Loaded?.Invoke(this, EventArgs.Empty);
+            }
         }
     }
 }
