@@ -180,8 +180,8 @@ namespace DallaRia.WindowsApp.Tests
             {
                 foreach (var choice in new[]
                 {
-                    new { Path = resultFile, Choose = "_ToolStripMenuItem_Options_ResultFileGroup_SaveFile", Clear = "_ToolStripMenuItem_File_ResultFileGroup_ClearFile", Unset = ResourceStrings.GetString(25148), Set = (Action<SettingsViewModel>)(m => m.ResultFile = resultFile) },
-                    new { Path = externalApp, Choose = "_ToolStripMenuItem_Options_ExternalAppGroup_SelectExe", Clear = "_ToolStripMenuItem_File_ExternalAppGroup_ResetExe", Unset = ResourceStrings.GetString(25123), Set = (Action<SettingsViewModel>)(m => m.ExternalApp = externalApp) },
+                    new { Path = resultFile, Choose = "_ToolStripMenuItem_Options_ResultFileGroup_SaveFile", Clear = "_ToolStripMenuItem_File_ResultFileGroup_ClearFile", Unset = ResourceStrings.GetString(25148) },
+                    new { Path = externalApp, Choose = "_ToolStripMenuItem_Options_ExternalAppGroup_SelectExe", Clear = "_ToolStripMenuItem_File_ExternalAppGroup_ResetExe", Unset = ResourceStrings.GetString(25123) },
                 })
                 {
                     var chooser = TestHost.Get<ToolStripMenuItem>(form, choice.Choose);
@@ -189,10 +189,8 @@ namespace DallaRia.WindowsApp.Tests
                     Assert.Equal(choice.Unset, chooser.Text);
                     Assert.False(clear.Enabled);
 
-                    // What the menu item does once its file dialog returns OK.
-                    var settings = TestHost.Get<SettingsViewModel>(form, "MainFormModel");
-                    choice.Set(settings);
-                    settings.OnChanged();
+                    TestHost.AnswerFileDialog(choice.Path);
+                    chooser.PerformClick();
                     Assert.Equal(choice.Path, chooser.Text);
                     Assert.True(clear.Enabled);
                     Assert.Contains(choice.Path, new[] { Restart().ResultFile, Restart().ExternalAppFileName });

@@ -18,13 +18,6 @@ namespace DallaRia.WindowsApp.Tests
 {
     public class ProgramJobsTests
     {
-        static ProgramJobsTests()
-        {
-            // Main windows of earlier tests keep their expiry-notice tasks asleep on the few pool
-            // threads for 10 s; the start-up tasks tested here need those threads.
-            Thread.Sleep(11000);
-        }
-
         [Fact]
         public void MainOpensTheWindowWithItsTrayIconAndFileExitShutsItDown()
         {
@@ -47,7 +40,7 @@ namespace DallaRia.WindowsApp.Tests
             Assert.Contains("&sc=end", output);
         }
 
-        [Fact(Skip = "Pool-thread timing fails after the other classes in a full run; passes alone")]
+        [Fact]
         public void ASecondStartExitsAndHandsItsFileToTheRunningWindow()
         {
             TestHost.ReaderFolder("Reader A");
@@ -78,7 +71,7 @@ namespace DallaRia.WindowsApp.Tests
             }
         }
 
-        [Fact(Skip = "Pool-thread timing fails after the other classes in a full run; passes alone")]
+        [Fact]
         public void AFailingHandlerShowsTheErrorFormAndLogsTheException()
         {
             TestHost.ReaderFolder("Reader A");
@@ -240,7 +233,7 @@ namespace DallaRia.WindowsApp.Tests
             }
         }
 
-        [Fact(Skip = "Pool-thread timing fails after the other classes in a full run; passes alone")]
+        [Fact]
         public void AfterStartTheStoreOpensOnceWithAReaderAndWithoutOneTheReaderQuestionIsAsked()
         {
             TestHost.Start();
@@ -275,7 +268,7 @@ namespace DallaRia.WindowsApp.Tests
             Assert.Equal(before + 1, storeOpenings());
         }
 
-        [Fact(Skip = "Pool-thread timing fails after the other classes in a full run; passes alone")]
+        [Fact]
         public void PastTheCutOffTheFinalNoticeShowsAndClosesTheWindow()
         {
             TestHost.ReaderFolder("Reader A");

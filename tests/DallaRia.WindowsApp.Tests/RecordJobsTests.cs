@@ -119,21 +119,31 @@ namespace DallaRia.WindowsApp.Tests
             }
         }
 
-        /// <summary>A records file is loaded as the open button loads it, and a file that is not records JSON changes nothing.</summary>
+        /// <summary>The save button writes the records as JSON and the open button loads them again; a file that is not records JSON reports an error and changes nothing.</summary>
         [Fact]
-        public void OpeningARecordsFileLoadsItAndABadFileChangesNothing()
+        public void SaveWritesTheRecordsAndOpenLoadsThemButNotABadFile()
         {
-            var opened = Path.Combine(TestHost.Root, "opened.nfc");
+            var saved = Path.Combine(TestHost.Root, Guid.NewGuid().ToString("N") + ".nfc");
             var bad = Path.Combine(TestHost.Root, "bad.nfc");
-            File.WriteAllText(opened, RecordHelper.ToJson(new Record[] { Text("file text"), new PhoneRecord { Number = "+358401234" } }, false));
             File.WriteAllText(bad, "this is not records JSON");
-            using (var form = Open(out var view, out var model))
+            using (var form = Open(out var view, out var model, Text("file text"), new PhoneRecord { Number = "+358401234" }))
             {
-                view.LoadNfcFile(opened);
-                Assert.Equal(new[] { "file text", "tel:+358401234" }, Shown(view));
-                Assert.Equal(File.ReadAllText(opened), model.RecordsJson);
+                TestHost.AnswerFileDialog(saved);
+                TestHost.Click(view, "fButtonSaveFile");
+                Assert.Equal(model.RecordsJson, File.ReadAllText(saved));
+                TestHost.Click(view, "fButtonClearRecords");
 
-                Assert.ThrowsAny<Exception>(() => view.LoadNfcFile(bad));
+                TestHost.AnswerFileDialog(saved);
+                TestHost.Click(view, "fButtonOpenFile");
+                Assert.Equal(new[] { "file text", "tel:+358401234" }, Shown(view));
+
+                string error = null;
+                EventHandler<AppExceptionEventArgs> handler = (sender, e) => error = e.AppException.InnerException.GetType().Name;
+                ErrorHelper.AppExceptionThrown += handler;
+                TestHost.AnswerFileDialog(bad);
+                TestHost.Click(view, "fButtonOpenFile");
+                ErrorHelper.AppExceptionThrown -= handler;
+                Assert.Equal("JsonReaderException", error);
                 Assert.Equal(new[] { "file text", "tel:+358401234" }, Shown(view));
             }
         }

@@ -37,6 +37,12 @@ namespace DallaRia.WindowsApp.Tests
             Process.Start("chmod", "+x '" + browser + "'").WaitForExit();
             Environment.SetEnvironmentVariable("BROWSER", browser);
             Environment.SetEnvironmentVariable("DE", null);
+            // Mono's file dialogs start on the desktop folder and refuse to close while it is missing.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Root);
+            // Without a sound card Mono's SoundPlayer loops for ever on a pool thread; ALSA's null device plays nothing and ends.
+            var alsa = Path.Combine(Root, "asound.conf");
+            File.WriteAllText(alsa, "pcm.!default {\n type null\n}\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", alsa);
         }
 
         /// <summary>
@@ -124,7 +130,7 @@ namespace DallaRia.WindowsApp.Tests
         internal static void OnDialog(Action<Form> answer)
         {
             var known = Application.OpenForms.Cast<Form>().ToArray();
-            // A thread of its own, not a pool timer: sounds and the main window's background tasks
+            // A thread of its own, not a pool timer: the main window's background tasks
             // can hold the pool's few threads for seconds, and ticks queued meanwhile ran together.
             new Thread(() =>
             {
@@ -155,6 +161,19 @@ namespace DallaRia.WindowsApp.Tests
         internal static void AnswerDialog(DialogResult result)
         {
             OnDialog(dialog => dialog.DialogResult = result);
+        }
+
+        /// <summary>
+        /// Answers the next file dialog (Mono's own) by typing the path and pressing Open or Save.
+        /// </summary>
+        internal static void AnswerFileDialog(string path)
+        {
+            OnDialog(dialog =>
+            {
+                var fileDialog = Get<FileDialog>(dialog, "owner");
+                Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+                Get<Button>(fileDialog, "openSaveButton").PerformClick();
+            });
         }
 
         internal static T Get<T>(object target, string name)
