@@ -151,12 +151,9 @@ namespace DallaRia.WindowsApp.Tests
         [Fact]
         public void TheEnabledItemsTurnTagReadingOffAndOn()
         {
-            TestHost.RemoveAllReaders();
-            TestHost.ReaderFolder("Reader A");
-            using (var form = TestHost.OpenMainForm())
+            using (var form = ReadTagTests.OpenWithReader(out var model))
             {
                 var view = TestHost.Get<NdefRecordsView>(form, "_NdefView");
-                var model = TestHost.Get<RecordsViewModel>(view, "NdefViewModel");
                 try
                 {
                     TestHost.Click(form, "_ToolStripMenuItem_File_AppEnabled");
@@ -179,9 +176,7 @@ namespace DallaRia.WindowsApp.Tests
         [Fact]
         public void MinimisingHidesToTheTrayFromWhereTheWindowComesBackOrCloses()
         {
-            TestHost.RemoveAllReaders();
-            TestHost.ReaderFolder("Reader A");
-            using (var form = TestHost.OpenMainForm())
+            using (var form = ReadTagTests.OpenWithReader(out _))
             {
                 var icon = TestHost.Get<NotifyIcon>(form, "_Container_NotifyIcon");
                 var balloons = 0;

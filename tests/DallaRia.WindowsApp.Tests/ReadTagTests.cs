@@ -17,12 +17,9 @@ namespace DallaRia.WindowsApp.Tests
         [Fact]
         public void TouchingATagShowsItsRecordsAndStatus()
         {
-            TestHost.RemoveAllReaders();
-            TestHost.ReaderFolder("Reader A");
-            using (var form = TestHost.OpenMainForm())
+            using (var form = OpenWithReader(out var model))
             {
                 var view = TestHost.Get<NdefRecordsView>(form, "_NdefView");
-                var model = TestHost.Get<RecordsViewModel>(view, "NdefViewModel");
                 TestHost.PlaceTag("Reader A", "D1010D5502646174616C7269612E636F6D", writable: false);
                 Assert.True(TestHost.Pump(() => model.HasRecords));
                 Assert.Equal("https://www.datalria.com", model.Records.Single().ToString());
