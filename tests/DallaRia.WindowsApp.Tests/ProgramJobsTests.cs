@@ -349,6 +349,7 @@ namespace DallaRia.WindowsApp.Tests
                     Assert.Fail("The second start did not exit");
                 }
                 Assert.Equal(0, process.ExitCode);
+                Assert.True(output.Wait(20000), "The second start's output did not end");
                 return output.Result;
             }
         }
