@@ -242,7 +242,8 @@ namespace DallaRia.WindowsApp.Tests
             });
             using (TestHost.OpenMainForm())
             {
-                Assert.True(TestHost.Pump(() => TestHost.LinksOpened().Contains(Resources.STORE_READERS_URL)));
+                // The version check waits on the pool as the notice does (see the next test).
+                Assert.True(TestHost.Pump(() => TestHost.LinksOpened().Contains(Resources.STORE_READERS_URL), 60000));
             }
             Assert.Equal(Resources.APP_WARNING_TITLE, question);
             Assert.True(AppState.HaveShownStore);
@@ -253,7 +254,7 @@ namespace DallaRia.WindowsApp.Tests
             var before = storeOpenings();
             using (TestHost.OpenMainForm())
             {
-                Assert.True(TestHost.Pump(() => storeOpenings() == before + 1));
+                Assert.True(TestHost.Pump(() => storeOpenings() == before + 1, 60000));
                 Assert.True(AppState.HaveShownStore);
             }
             using (TestHost.OpenMainForm())
@@ -275,7 +276,9 @@ namespace DallaRia.WindowsApp.Tests
                     notice = dialog.Text;
                     dialog.DialogResult = DialogResult.OK;
                 });
-                Assert.True(TestHost.Pump(() => form.IsDisposed, 15000));
+                // The notice task sleeps 10 s on Mono's pool, which starts it only after the notice
+                // tasks of the windows earlier tests opened, a thread each half second.
+                Assert.True(TestHost.Pump(() => form.IsDisposed, 60000));
             }
             Assert.Equal("Thank you!", notice);
         }
