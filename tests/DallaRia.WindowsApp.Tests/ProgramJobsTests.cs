@@ -53,7 +53,8 @@ namespace DallaRia.WindowsApp.Tests
             running.BeginOutputReadLine();
             try
             {
-                Assert.True(SpinWait.SpinUntil(() => started, 20000));
+                // Its lines arrive through the pool, as late as the notice (see PastTheCutOff).
+                Assert.True(SpinWait.SpinUntil(() => started, 60000));
                 Assert.Contains("already running", RunExe(null));
                 RunProgram(form =>
                 {
@@ -345,15 +346,14 @@ namespace DallaRia.WindowsApp.Tests
         {
             using (var process = StartExe(argument))
             {
-                var output = process.StandardOutput.ReadToEndAsync();
                 if (!process.WaitForExit(20000))
                 {
                     process.Kill();
                     Assert.Fail("The second start did not exit");
                 }
                 Assert.Equal(0, process.ExitCode);
-                Assert.True(output.Wait(20000), "The second start's output did not end");
-                return output.Result;
+                // Read here, not asynchronously: that would wait for the pool, which the notice tasks of earlier windows hold.
+                return process.StandardOutput.ReadToEnd();
             }
         }
 
