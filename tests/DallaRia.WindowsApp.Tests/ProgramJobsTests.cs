@@ -18,6 +18,13 @@ namespace DallaRia.WindowsApp.Tests
 {
     public class ProgramJobsTests
     {
+        /// <summary>
+        /// How long a wait allows for work on Mono's pool: the version check, the 10 s notice task and
+        /// a process's output lines. Each window earlier tests opened leaves its notice task asleep
+        /// there, and once the threads are busy the pool starts a queued task only each half second.
+        /// </summary>
+        private const int PoolDelay = 60000;
+
         [Fact]
         public void MainOpensTheWindowWithItsTrayIconAndFileExitShutsItDown()
         {
@@ -53,8 +60,7 @@ namespace DallaRia.WindowsApp.Tests
             running.BeginOutputReadLine();
             try
             {
-                // Its lines arrive through the pool, as late as the notice (see PastTheCutOff).
-                Assert.True(SpinWait.SpinUntil(() => started, 60000));
+                Assert.True(SpinWait.SpinUntil(() => started, PoolDelay));
                 Assert.Contains("already running", RunExe(null));
                 RunProgram(form =>
                 {
@@ -243,8 +249,7 @@ namespace DallaRia.WindowsApp.Tests
             });
             using (TestHost.OpenMainForm())
             {
-                // The version check waits on the pool as the notice does (see the next test).
-                Assert.True(TestHost.Pump(() => TestHost.LinksOpened().Contains(Resources.STORE_READERS_URL), 60000));
+                Assert.True(TestHost.Pump(() => TestHost.LinksOpened().Contains(Resources.STORE_READERS_URL), PoolDelay));
             }
             Assert.Equal(Resources.APP_WARNING_TITLE, question);
             Assert.True(AppState.HaveShownStore);
@@ -255,7 +260,7 @@ namespace DallaRia.WindowsApp.Tests
             var before = storeOpenings();
             using (TestHost.OpenMainForm())
             {
-                Assert.True(TestHost.Pump(() => storeOpenings() == before + 1, 60000));
+                Assert.True(TestHost.Pump(() => storeOpenings() == before + 1, PoolDelay));
                 Assert.True(AppState.HaveShownStore);
             }
             using (TestHost.OpenMainForm())
@@ -277,9 +282,7 @@ namespace DallaRia.WindowsApp.Tests
                     notice = dialog.Text;
                     dialog.DialogResult = DialogResult.OK;
                 });
-                // The notice task sleeps 10 s on Mono's pool, which starts it only after the notice
-                // tasks of the windows earlier tests opened, a thread each half second.
-                Assert.True(TestHost.Pump(() => form.IsDisposed, 60000));
+                Assert.True(TestHost.Pump(() => form.IsDisposed, PoolDelay));
             }
             Assert.Equal("Thank you!", notice);
         }
@@ -352,7 +355,7 @@ namespace DallaRia.WindowsApp.Tests
                     Assert.Fail("The second start did not exit");
                 }
                 Assert.Equal(0, process.ExitCode);
-                // Read here, not asynchronously: that would wait for the pool, which the notice tasks of earlier windows hold.
+                // Read here, not asynchronously, so the read does not wait for the pool (see PoolDelay).
                 return process.StandardOutput.ReadToEnd();
             }
         }
