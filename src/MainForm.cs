@@ -2139,12 +2139,12 @@ internal class MainForm : Form
         Thread.Sleep(1000);
 
         // The store is considered only when the version check returns true and a reader is
-        // present.
+        // present. The reader question and the store touch the window, so they run on the UI thread.
         if (AppHelper.CheckAppVersion(AppState.WindowsApp, false, false, false))
         {
-            if (HasNFCReader())
+            if ((bool)Invoke((Func<bool>)HasNFCReader))
             {
-                ShowStoreOnce();
+                Invoke((Func<bool>)ShowStoreOnce);
             }
         }
     }

@@ -148,6 +148,7 @@ internal sealed class NdefRecordsView : AppControls.View
                 // AppState and the reader adapter outlive this view, so their handlers are
                 // detached here to stop them calling into a disposed control.
                 this.RemoveNfcTagChangedHandler();
+                AppState.NfcController.NfcReaderAdapter.ReaderChanged -= this.HandleReaderReaderChanged;
 
                 AppState.EnabledChanged -= this.HandleAppEnabledChanged;
 
@@ -241,8 +242,8 @@ internal sealed class NdefRecordsView : AppControls.View
 
     /// <summary>
     /// Reports NfcException through result.Exception instead of throwing; other exception types
-    /// still reach the caller. For a null tag, or when Connect returns false, the model comes back
-    /// with its fields unset.
+    /// still reach the caller. For a null tag the model comes back with its fields unset; when
+    /// Connect returns false, it holds an NfcException.
     /// </summary>
     private TagModel GetTagModel(Tag tag)
     {
@@ -280,6 +281,10 @@ internal sealed class NdefRecordsView : AppControls.View
                             result.DataLength = 0;
                             result.Records = new Record[0];
                         }
+                    }
+                    else
+                    {
+                        result.Exception = new NfcException("The tag cannot be connected.");
                     }
                 }
                 finally
@@ -539,12 +544,17 @@ internal sealed class NdefRecordsView : AppControls.View
 
     /// <summary>
     /// Shows one of three states: the records control when there are records, a message label when
-    /// a tag is present without records, and the no-tag panel otherwise. Controls.Clear detaches
-    /// without disposing, which lets the single fRecordsControl be added again on later refreshes.
+    /// a tag is present without records, and the no-tag panel otherwise. The label or panel of the
+    /// last refresh is disposed; Controls.Clear detaches without disposing, which lets the single
+    /// fRecordsControl be added again on later refreshes.
     /// </summary>
     private void RefreshRecordsPanel()
     {
         fRecordsContainerPanel.SuspendLayout();
+        foreach (var control in this.fRecordsContainerPanel.Controls.Cast<Control>().Where(c => c != this.fRecordsControl).ToList())
+        {
+            control.Dispose();
+        }
         this.fRecordsContainerPanel.Controls.Clear();
 
         if (this.NdefViewModel.HasRecords)

@@ -48,7 +48,7 @@ static class Program
                                                 , Environment.NewLine);
 
                     extraData.AppendFormat("AutoOpenExternalApp: {0}{1}"
-                                                , AppState.NfcController.nfcChip
+                                                , AppState.WindowsApp.ExternalAppFileName
                                                 , Environment.NewLine);
 
                     e.ExtraData = extraData.ToString();

@@ -76,8 +76,8 @@ sealed partial class TagOperationForm : DallaRia.UtilityOld.Windows.Controls.For
                 {
                     using (var ndef = NdefTechnology.Get(e.NfcTag))
                     {
-                        // If Connect returns false, nothing is done and Exception stays null, so
-                        // OnTagChanged reports success.
+                        // If Connect returns false, nothing is done and the tag is reported as an
+                        // error.
                         if (ndef.Connect())
                         {
                             tagModel.NfcChip = e.NfcTag.NfcChip;
@@ -109,6 +109,10 @@ sealed partial class TagOperationForm : DallaRia.UtilityOld.Windows.Controls.For
                                 ndef.Format(false);
                             }
                         }
+                        else
+                        {
+                            tagModel.Exception = new NfcException("The tag cannot be connected.");
+                        }
                     }
                 }
                 catch (NfcException ex)
@@ -133,11 +137,15 @@ sealed partial class TagOperationForm : DallaRia.UtilityOld.Windows.Controls.For
         }
         catch (Exception ex)
         {
-            // Invoke needs a window handle, so without one the error is dropped.
+            // Invoke needs a window handle, so without one the error is dropped. The found state
+            // is ended first, as OnTagChanged would.
             if (IsHandleCreated)
             {
                 Invoke(new MethodInvoker(delegate
                 {
+                    CursorHelper.RevertCursor();
+                    TagOperationFormModel.IsEncoding = false;
+                    TagOperationFormModel.OnChanged();
                     ErrorHelper.HandleException(null, ex);
                 }));
             }
@@ -161,16 +169,14 @@ sealed partial class TagOperationForm : DallaRia.UtilityOld.Windows.Controls.For
         if (operationMode == TagWriterModel.OperationMode.Encode)
         {
             var count = TagOperationFormModel.TagOperationCount;
-            // Encode mode only, when exactly five operations have succeeded. Returning skips the
-            // wait cursor and IsEncoding, but the caller still runs the write after the dialog
-            // closes.
+            // Encode mode only, when exactly five operations have succeeded. The found state below
+            // follows once the dialog closes, as the caller then runs the write.
             if (count == 5)
             {
                 if (MessageBox.Show("You've encoded 5 tags now. Pretty great, right?" + Environment.NewLine + Environment.NewLine + Resources.CommunityMessageDialog, Resources.Liked, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
                     ProcessHelper.OpenUrl(Resources.DALLARIA_ENCODER_URL);
                 }
-                return;
             }
         }
         CursorHelper.ShowCursor(Cursors.WaitCursor);

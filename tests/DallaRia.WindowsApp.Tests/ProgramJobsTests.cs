@@ -108,8 +108,7 @@ namespace DallaRia.WindowsApp.Tests
         [Fact]
         public void ReadersThatComeAndGoAreListedByTypeAndTheChosenOneIsUsed()
         {
-            TestHost.RemoveAllReaders();
-            using (var form = TestHost.OpenMainForm())
+            using (var form = OpenWithoutReader())
             {
                 TestHost.ReaderFolder("Reader A");
                 TestHost.ReaderFolder("Reader B");
@@ -141,8 +140,7 @@ namespace DallaRia.WindowsApp.Tests
         [Fact]
         public void ThePlaceholderIsListedExactlyWhenNoReaderIs()
         {
-            TestHost.RemoveAllReaders();
-            using (var form = TestHost.OpenMainForm())
+            using (var form = OpenWithoutReader())
             {
                 Assert.Equal(EncodedStrings.UsbSubKey, Listed(form));
                 foreach (var readers in new[] { "A,B", "C", "" })
@@ -242,9 +240,11 @@ namespace DallaRia.WindowsApp.Tests
             TestHost.RemoveAllReaders();
             AppState.HaveShownStore = false;
             string question = null;
+            Thread asking = null;
             TestHost.OnDialog(dialog =>
             {
                 question = dialog.Text;
+                asking = Thread.CurrentThread;
                 dialog.DialogResult = DialogResult.Yes;
             });
             using (TestHost.OpenMainForm())
@@ -252,6 +252,7 @@ namespace DallaRia.WindowsApp.Tests
                 Assert.True(TestHost.Pump(() => TestHost.LinksOpened().Contains(Resources.STORE_READERS_URL), PoolDelay));
             }
             Assert.Equal(Resources.APP_WARNING_TITLE, question);
+            Assert.Same(Thread.CurrentThread, asking);
             Assert.True(AppState.HaveShownStore);
 
             AppState.HaveShownStore = false;
@@ -285,6 +286,24 @@ namespace DallaRia.WindowsApp.Tests
                 Assert.True(TestHost.Pump(() => form.IsDisposed, PoolDelay));
             }
             Assert.Equal("Thank you!", notice);
+        }
+
+        /// <summary>
+        /// Opens the main window with no reader and answers the reader question, which the version
+        /// check asks on the window's thread, so that it cannot come in the middle of a test.
+        /// </summary>
+        private static MainForm OpenWithoutReader()
+        {
+            TestHost.RemoveAllReaders();
+            var asked = false;
+            TestHost.OnDialog(dialog =>
+            {
+                asked = true;
+                dialog.DialogResult = DialogResult.No;
+            });
+            var form = TestHost.OpenMainForm();
+            Assert.True(TestHost.Pump(() => asked, PoolDelay));
+            return form;
         }
 
         private static ComboBox Combo(MainForm form)

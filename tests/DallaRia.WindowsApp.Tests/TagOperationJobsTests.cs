@@ -162,6 +162,23 @@ namespace DallaRia.WindowsApp.Tests
             });
         }
 
+        /// <summary>Rule: a tag taken away before it is connected counts as a failure, not as an encoded tag.</summary>
+        [Fact]
+        public void ATagGoneBeforeItIsConnectedIsNotCounted()
+        {
+            WithRecords(true, (view, model) =>
+            {
+                var writer = Operate(view, "fButtonEncode", (form, m) =>
+                {
+                    TestHost.PlaceTag(Reader, "", "04000000000004");
+                    Assert.True(TestHost.Pump(() => m.IsEncoding, 15000));
+                    TestHost.RemoveTag(Reader);
+                    Assert.True(TestHost.Pump(() => !m.IsEncoding, 15000));
+                });
+                Assert.Equal(0, writer.TagOperationCount);
+            });
+        }
+
         /// <summary>Rule: encoding more than the capacity, or onto a locked tag, shows the error in red and leaves tag.json as it was.</summary>
         [Theory]
         [InlineData(8, true)]
