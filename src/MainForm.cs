@@ -102,7 +102,7 @@ internal class MainForm : Form
 
             // With no added or removed names, this call only puts the placeholder into the empty
             // list. The combo box therefore has an item before any reader event arrives.
-            ToolStripMenuItem_File_Options_NfcReader_GetReaderNames(null);
+            UpdateNfcReaderNames(null);
         }
     }
 
@@ -204,7 +204,7 @@ internal class MainForm : Form
     /// </summary>
     /// <param name="sender">The source of the event.</param>
     /// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
-    private void NFCSharpForm_Load(object sender, EventArgs e)
+    private void MainForm_Load(object sender, EventArgs e)
     {
         try
         {
@@ -252,7 +252,7 @@ internal class MainForm : Form
     /// </summary>
     /// <param name="sender">The source of the event.</param>
     /// <param name="e">The <see cref="FormClosedEventArgs" /> instance containing the event data.</param>
-    private void NFCSharpForm_FormClosed(object sender, FormClosedEventArgs e)
+    private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
     {
     }
 
@@ -295,7 +295,7 @@ internal class MainForm : Form
     /// </summary>
     /// <param name="sender">The source of the event.</param>
     /// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
-    private void ToolStripMenuItem_File_Click(object sender, EventArgs e)
+    private void ToolStripMenuItem_Community_About_Click(object sender, EventArgs e)
     {
         try
         {
@@ -693,7 +693,7 @@ internal class MainForm : Form
     /// </summary>
     /// <param name="sender">The source of the event.</param>
     /// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
-    private void DallaRiaForm_Resize(object sender, EventArgs e)
+    private void MainForm_Resize(object sender, EventArgs e)
     {
         try
         {
@@ -1203,10 +1203,7 @@ internal class MainForm : Form
         {
             try
             {
-                var added = e.Added;
-                var removed = e.Removed;
-
-                ToolStripMenuItem_File_Options_NfcReader_GetReaderNames(added, removed);
+                UpdateNfcReaderNames(e.Added, e.Removed);
 
                 // Only additions stop the cert service. An event carrying only removals leaves it
                 // running.
@@ -1227,14 +1224,11 @@ internal class MainForm : Form
     /// </summary>
     /// <param name="added">The added readers.</param>
     /// <param name="removed">The removed readers.</param>
-    private void ToolStripMenuItem_File_Options_NfcReader_GetReaderNames(string[] added = null, string[] removed = null)
+    private void UpdateNfcReaderNames(string[] added = null, string[] removed = null)
     {
         // The placeholder pair is the encoded key with a null value. It stands in the list
         // whenever no reader names are present, so the combo box always has at least one item.
-        var key = EncodedStrings.UsbSubKey;
-        string value = null;
-
-        var pair = new KeyValuePair<string, string>(key, value);
+        var pair = new KeyValuePair<string, string>(EncodedStrings.UsbSubKey, null);
 
         // The placeholder is dropped only when it is the sole entry, so real reader names are
         // never listed alongside it. For example, with a list holding just the placeholder, adding
@@ -1927,7 +1921,7 @@ internal class MainForm : Form
         this._ToolStripMenuItem_Community_About.Name = ResourceStrings.GetString(23913);
         this._ToolStripMenuItem_Community_About.Size = new System.Drawing.Size(251, 22);
         this._ToolStripMenuItem_Community_About.Text = global::DallaRia.WindowsApp.Properties.Resources.APP_TITLE_DISPLAYNAME;
-        this._ToolStripMenuItem_Community_About.Click += new System.EventHandler(this.ToolStripMenuItem_File_Click);
+        this._ToolStripMenuItem_Community_About.Click += new System.EventHandler(this.ToolStripMenuItem_Community_About_Click);
         // 
         // _ToolStripMenuItem_Help
         // 
@@ -2111,9 +2105,9 @@ internal class MainForm : Form
         this.Name = "MainForm";
         this.Text = global::DallaRia.WindowsApp.Properties.Resources.APP_TITLE_DISPLAYNAME;
         this.Loaded += new System.EventHandler(this.MainForm_Loaded);
-        this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.NFCSharpForm_FormClosed);
-        this.Load += new System.EventHandler(this.NFCSharpForm_Load);
-        this.Resize += new System.EventHandler(this.DallaRiaForm_Resize);
+        this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
+        this.Load += new System.EventHandler(this.MainForm_Load);
+        this.Resize += new System.EventHandler(this.MainForm_Resize);
         this._Container_NotifyIcon_ContextMenuStrip.ResumeLayout(false);
         this._MenuStrip1.ResumeLayout(false);
         this._MenuStrip1.PerformLayout();
