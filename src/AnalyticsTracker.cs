@@ -27,12 +27,12 @@ internal class AnalyticsTracker : IDisposable
             ? Guid.NewGuid()
             : AppState.WindowsApp.ClientId;
 
-        // Without ExtraSetting no protocol exists, and tracking stays off for this tracker's
+        // Without AnalyticsEndpoint no protocol exists, and tracking stays off for this tracker's
         // lifetime.
-        if (BuildConstants.ExtraSetting != null)
+        if (BuildConstants.AnalyticsEndpoint != null)
         {
             // Screen size is read once, from the primary screen, at construction.
-            _measurementProtocol = new MeasurementProtocol(BuildConstants.ExtraSetting, clientId)
+            _measurementProtocol = new MeasurementProtocol(BuildConstants.AnalyticsEndpoint, clientId)
             {
                 AppName = AssemblyHelper.GetProduct(),
                 AppVersion = AssemblyHelper.GetAppVersion(),
@@ -73,29 +73,29 @@ internal class AnalyticsTracker : IDisposable
     /// <summary>
     /// Sends the operation mode's name as the action, with a value of 1.
     /// </summary>
-    public void TrackNfcOperation(TagWriterModel.OperationMode operation, string nfcReader, TagModel tagModel, string tagTech)
+    public void TrackNfcOperation(TagWriterModel.OperationMode operation, string screenName, TagModel tagModel, string nfcReaderName)
     {
-        TrackEvent(nfcReader, ResourceStrings.GetString(25158), operation.ToString(), ResourceStrings.GetString(25155), 1);
+        TrackEvent(screenName, ResourceStrings.GetString(25158), operation.ToString(), ResourceStrings.GetString(25155), 1);
     }
 
-    public void TrackTagEvent(string nfcReader, TagModel tagModel)
+    public void TrackTagEvent(string screenName, TagModel tagModel)
     {
         // Sends no value, unlike operations and record actions.
-        TrackEvent(nfcReader, ResourceStrings.GetString(25158), ResourceStrings.GetString(25160), ResourceStrings.GetString(25155));
+        TrackEvent(screenName, ResourceStrings.GetString(25158), ResourceStrings.GetString(25160), ResourceStrings.GetString(25155));
     }
 
-    public void TrackRecordAction(string nfcReader, RecordActionEventArgs recordActionEventArgs)
+    public void TrackRecordAction(string screenName, RecordActionEventArgs recordActionEventArgs)
     {
-        TrackEvent(nfcReader, ResourceStrings.GetString(25158), ResourceStrings.GetString(25205), recordActionEventArgs.ToString(), 1);
+        TrackEvent(screenName, ResourceStrings.GetString(25158), ResourceStrings.GetString(25205), recordActionEventArgs.ToString(), 1);
     }
     #endregion
 
     #region Private methods
 
-    private void TrackEvent(string nfcReader, string category, string action, string label = null, int? value = null)
+    private void TrackEvent(string screenName, string category, string action, string label = null, int? value = null)
     {
         if (_measurementProtocol != null)
-            _measurementProtocol.TrackEventAsync(nfcReader, category, action, label, value);
+            _measurementProtocol.TrackEventAsync(screenName, category, action, label, value);
     }
     #endregion
 }

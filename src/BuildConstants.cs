@@ -8,7 +8,7 @@ static class BuildConstants
     internal const bool IsDebug = false;
 
     internal const string BuildEnvironment = "Production";
-    internal static readonly string ExtraSetting = "https://ssl.google-analytics.com";
+    internal static readonly string AnalyticsEndpoint = "https://ssl.google-analytics.com";
     internal static readonly string LogglyToken = "YOUR_LOGGLY_TOKEN";
     internal const string NfcFileToOpenArgument = "DallaRiaWindowsAppNfcFileToOpen";
     #endregion FIELDS

@@ -7,12 +7,12 @@ namespace DallaRia.UtilityOld.Google
 {
     public class MeasurementProtocol
     {
-        private readonly string trackingId;
+        private readonly string endpoint;
         private readonly Guid clientId;
 
-        public MeasurementProtocol(string trackingId, Guid clientId)
+        public MeasurementProtocol(string endpoint, Guid clientId)
         {
-            this.trackingId = trackingId;
+            this.endpoint = endpoint;
             this.clientId = clientId;
         }
 
@@ -64,8 +64,8 @@ namespace DallaRia.UtilityOld.Google
 
         private Task Send(string hit)
         {
-            Console.WriteLine("Analytics hit (not sent): v=1&tid={0}&cid={1}&an={2}&av={3}&sr={4}x{5}&{6}",
-                Escape(trackingId), clientId, Escape(AppName), Escape(AppVersion), ScreenWidth, ScreenHeight, hit);
+            Console.WriteLine("Analytics hit for {0} (not sent): v=1&cid={1}&an={2}&av={3}&sr={4}x{5}&{6}",
+                endpoint, clientId, Escape(AppName), Escape(AppVersion), ScreenWidth, ScreenHeight, hit);
             return Task.CompletedTask;
         }
 
