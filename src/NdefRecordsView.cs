@@ -66,13 +66,13 @@ internal sealed class NdefRecordsView : AppControls.View
 
         // The add-record menu is built once, sorted by name. The record type whose Key equals
         // resource string 19693 is left out.
-        foreach (var fRecordType in RecordTypes.GetRecordTypes().Where(p => p.Key != ResourceStrings.GetString(19693)).OrderBy(p => p.Name))
+        foreach (var recordType in RecordTypes.GetRecordTypes().Where(p => p.Key != ResourceStrings.GetString(19693)).OrderBy(p => p.Name))
         {
             var recordTypeToolStripMenuItem = new AppControls.ToolStripMenuItem
             {
-                Image = fRecordType.Icon16,
-                Text = fRecordType.Name,
-                Tag = fRecordType,
+                Image = recordType.Icon16,
+                Text = recordType.Name,
+                Tag = recordType,
             };
             recordTypeToolStripMenuItem.Click += this.HandleAddRecordToolStripMenuItemDropDownItemClick;
             this.fAddRecordContextMenuStrip.Items.Add(recordTypeToolStripMenuItem);
@@ -337,11 +337,11 @@ internal sealed class NdefRecordsView : AppControls.View
                             {
                                 // The list is known to be non-empty here, so FirstOrDefault
                                 // returns a record.
-                                var fRecord = this.NdefViewModel.Records.FirstOrDefault();
-                                var fRecordAction = RecordTypeActions.GetPrimaryAction(fRecord.RecordType);
-                                if (fRecordAction != null)
+                                var record = this.NdefViewModel.Records.FirstOrDefault();
+                                var recordAction = RecordTypeActions.GetPrimaryAction(record.RecordType);
+                                if (recordAction != null)
                                 {
-                                    fRecordAction.PerformAction(fRecord, this);
+                                    recordAction.PerformAction(record, this);
                                 }
                             }
                         }
@@ -350,7 +350,7 @@ internal sealed class NdefRecordsView : AppControls.View
                             // Throwing here skips the pastes, the result file and the external app
                             // for this read. The panel refresh and OnChanged below still run,
                             // because the catch around all these steps comes before them.
-                            throw new AppException(Severity.Warning, "Auto perform primary action failed.", string.Format("The primary record action failed to be performed for one of the records.\r\n\r\nCheck the tag records for any that might be invalid, and turn off the Auto Perform First Record Action setting if the issue persists."), ex);
+                            throw new AppException(Severity.Warning, "Auto perform primary action failed.", "The primary record action failed to be performed for one of the records.\r\n\r\nCheck the tag records for any that might be invalid, and turn off the Auto Perform First Record Action setting if the issue persists.", ex);
                         }
 
                         try
@@ -385,7 +385,7 @@ internal sealed class NdefRecordsView : AppControls.View
                         }
                         catch (Exception ex)
                         {
-                            throw new AppException(Severity.Warning, "Paste aborted.", string.Format("Some or all text and/or data may not have been pasted.\r\n\r\nCheck that you don't have anything selected before the paste and stop the paste otherwise.\r\n\r\nSometimes pasting fails even though no app or process is active along with the paste. Simply just try again."), ex);
+                            throw new AppException(Severity.Warning, "Paste aborted.", "Some or all text and/or data may not have been pasted.\r\n\r\nCheck that you don't have anything selected before the paste and stop the paste otherwise.\r\n\r\nSometimes pasting fails even though no app or process is active along with the paste. Simply just try again.", ex);
                         }
                     }
                     try
@@ -403,7 +403,7 @@ internal sealed class NdefRecordsView : AppControls.View
                     }
                     catch (Exception ex)
                     {
-                        throw new AppException(Severity.Warning, "Paste aborted.", string.Format("Some or all text and/or data may not have been pasted.\r\n\r\nCheck that you don't have anything selected before the paste and stop the paste otherwise.\r\n\r\nSometimes pasting fails even though no app or process is active along with the paste. Simply just try again."), ex);
+                        throw new AppException(Severity.Warning, "Paste aborted.", "Some or all text and/or data may not have been pasted.\r\n\r\nCheck that you don't have anything selected before the paste and stop the paste otherwise.\r\n\r\nSometimes pasting fails even though no app or process is active along with the paste. Simply just try again.", ex);
                     }
                 }
                 else
@@ -623,10 +623,10 @@ internal sealed class NdefRecordsView : AppControls.View
     {
         try
         {
-            this.fContextMenuStripRecordForceSourceControl = (sender as ContextMenuStrip).SourceControl as RecordControl;
+            this.fContextMenuStripRecordSourceControl = (sender as ContextMenuStrip).SourceControl as RecordControl;
             this.fEditRecordDropDownMenuItem.DropDownItems.Clear();
 
-            foreach (var recordAction in DallaRia.NfcOld.Records.Windows.Actions.RecordTypeActions.GetActions(this.fContextMenuStripRecordForceSourceControl.Record.RecordType))
+            foreach (var recordAction in DallaRia.NfcOld.Records.Windows.Actions.RecordTypeActions.GetActions(this.fContextMenuStripRecordSourceControl.Record.RecordType))
             {
                 var recordActionToolStripMenuItem = new AppControls.ToolStripMenuItem()
                 {
@@ -648,7 +648,7 @@ internal sealed class NdefRecordsView : AppControls.View
     {
         try
         {
-            Clipboard.SetText(this.fContextMenuStripRecordForceSourceControl.Record.ToString());
+            Clipboard.SetText(this.fContextMenuStripRecordSourceControl.Record.ToString());
         }
         catch (Exception ex)
         {
@@ -660,7 +660,7 @@ internal sealed class NdefRecordsView : AppControls.View
     {
         try
         {
-            Clipboard.SetText(this.fContextMenuStripRecordForceSourceControl.Record.ToJson());
+            Clipboard.SetText(this.fContextMenuStripRecordSourceControl.Record.ToJson());
         }
         catch (Exception ex)
         {
@@ -672,7 +672,7 @@ internal sealed class NdefRecordsView : AppControls.View
     {
         try
         {
-            var result = this.NdefViewModel.Records.Remove(this.fContextMenuStripRecordForceSourceControl.Record);
+            this.NdefViewModel.Records.Remove(this.fContextMenuStripRecordSourceControl.Record);
             this.RefreshRecordsPanel();
             this.NdefViewModel.OnChanged();
         }
@@ -686,7 +686,7 @@ internal sealed class NdefRecordsView : AppControls.View
     {
         try
         {
-            var recordIndex = this.NdefViewModel.Records.IndexOf(this.fContextMenuStripRecordForceSourceControl.Record);
+            var recordIndex = this.NdefViewModel.Records.IndexOf(this.fContextMenuStripRecordSourceControl.Record);
             // Up is enabled from the second record on, and down while another record follows. With
             // 3 records and the last one selected, up is on and down is off, because 3 < 3 is
             // false.
@@ -705,11 +705,9 @@ internal sealed class NdefRecordsView : AppControls.View
         {
             // The record is removed and then inserted one slot earlier. With [A,B,C] and C at
             // index 2, removing gives [A,B] and inserting at 1 gives [A,C,B].
-            var recordIndex = this.NdefViewModel.Records.IndexOf(this.fContextMenuStripRecordForceSourceControl.Record);
-            var record = this.NdefViewModel.Records;
-            var recordRemoveIndex = recordIndex;
-            record.RemoveAt(recordRemoveIndex);
-            this.NdefViewModel.Records.Insert(recordIndex - 1, this.fContextMenuStripRecordForceSourceControl.Record);
+            var recordIndex = this.NdefViewModel.Records.IndexOf(this.fContextMenuStripRecordSourceControl.Record);
+            this.NdefViewModel.Records.RemoveAt(recordIndex);
+            this.NdefViewModel.Records.Insert(recordIndex - 1, this.fContextMenuStripRecordSourceControl.Record);
             this.RefreshRecordsPanel();
             this.NdefViewModel.OnChanged();
         }
@@ -727,11 +725,9 @@ internal sealed class NdefRecordsView : AppControls.View
             // place. With [A,B,C] and B at index 1, removing gives [A,C] and inserting at 2 gives
             // [A,C,B]. The menu enables this only when index + 1 < old count, so the insert index
             // never exceeds the new count.
-            var recordIndex = this.NdefViewModel.Records.IndexOf(this.fContextMenuStripRecordForceSourceControl.Record);
-            var record = this.NdefViewModel.Records;
-            var recordRemoveIndex = recordIndex;
-            record.RemoveAt(recordRemoveIndex);
-            this.NdefViewModel.Records.Insert(recordIndex + 1, this.fContextMenuStripRecordForceSourceControl.Record);
+            var recordIndex = this.NdefViewModel.Records.IndexOf(this.fContextMenuStripRecordSourceControl.Record);
+            this.NdefViewModel.Records.RemoveAt(recordIndex);
+            this.NdefViewModel.Records.Insert(recordIndex + 1, this.fContextMenuStripRecordSourceControl.Record);
             this.RefreshRecordsPanel();
             this.NdefViewModel.OnChanged();
         }
@@ -745,7 +741,7 @@ internal sealed class NdefRecordsView : AppControls.View
     {
         try
         {
-            (((ToolStripMenuItem)sender).Tag as RecordAction).PerformAction(this.fContextMenuStripRecordForceSourceControl.Record, this);
+            (((ToolStripMenuItem)sender).Tag as RecordAction).PerformAction(this.fContextMenuStripRecordSourceControl.Record, this);
         }
         catch(Exception ex)
         {
@@ -767,10 +763,10 @@ internal sealed class NdefRecordsView : AppControls.View
         {
             var recordType = ((ToolStripMenuItem)sender).Tag as RecordType;
 
-            var fRecord = this.GetRecord(recordType);
-            if (fRecord != null)
+            var record = this.GetRecord(recordType);
+            if (record != null)
             {
-                this.NdefViewModel.Records.Add(fRecord);
+                this.NdefViewModel.Records.Add(record);
                 this.RefreshRecordsPanel();
                 this.NdefViewModel.OnChanged();
             }
@@ -878,11 +874,11 @@ internal sealed class NdefRecordsView : AppControls.View
     {
         try
         {
-            RecordControl fRecordControl = this.fRecordContextMenuStrip.SourceControl as RecordControl;
+            RecordControl recordControl = this.fRecordContextMenuStrip.SourceControl as RecordControl;
 
-            if (fRecordControl != null)
+            if (recordControl != null)
             {
-                this.EditRecord(fRecordControl);
+                this.EditRecord(recordControl);
             }
         }
         catch (Exception ex)
@@ -896,29 +892,29 @@ internal sealed class NdefRecordsView : AppControls.View
     /// replaces the record at the control's Index, or is appended when that index is past the end
     /// of the list.
     /// </summary>
-    internal void EditRecord(RecordControl fRecordControl)
+    internal void EditRecord(RecordControl recordControl)
     {
-        if (fRecordControl.Record == null)
+        if (recordControl.Record == null)
         {
             return;
         }
 
-        var record = fRecordControl.Record.Clone() as Record;
+        var record = recordControl.Record.Clone() as Record;
         if (record == null)
         {
             return;
         }
 
-        var result = this.GetRecord(fRecordControl.Record.RecordType, record);
+        var result = this.GetRecord(recordControl.Record.RecordType, record);
         if (result == null)
         {
             return;
         }
 
-        if (this.NdefViewModel.Records.Count > fRecordControl.Index)
+        if (this.NdefViewModel.Records.Count > recordControl.Index)
         {
-            this.NdefViewModel.Records.RemoveAt(fRecordControl.Index);
-            this.NdefViewModel.Records.Insert(fRecordControl.Index, result);
+            this.NdefViewModel.Records.RemoveAt(recordControl.Index);
+            this.NdefViewModel.Records.Insert(recordControl.Index, result);
         }
         else
         {
@@ -1372,7 +1368,7 @@ internal sealed class NdefRecordsView : AppControls.View
     #endregion
 
     private RecordsControl fRecordsControl;
-    private RecordControl fContextMenuStripRecordForceSourceControl;
+    private RecordControl fContextMenuStripRecordSourceControl;
     private System.ComponentModel.IContainer components;
     private AppControls.ToolStrip fToolStrip;
     private AppControls.ToolStripButton fButtonAddRecord;
