@@ -152,12 +152,12 @@ sealed partial class TagOperationForm : DallaRia.UtilityOld.Windows.Controls.For
         }
     }
 
-    void OnTagFoundState(bool result)
+    void OnTagFoundState(bool notify)
     {
         // Clears the previous result. It pushes a change only for the tag-removed path, because
         // the other caller raises OnChanged itself.
         TagOperationFormModel.TagModel = new TagModel();
-        if (result)
+        if (notify)
         {
             TagOperationFormModel.OnChanged();
         }
@@ -165,13 +165,11 @@ sealed partial class TagOperationForm : DallaRia.UtilityOld.Windows.Controls.For
 
     void OnTagFoundState()
     {
-        var operationMode = TagOperationFormModel.Mode;
-        if (operationMode == TagWriterModel.OperationMode.Encode)
+        if (TagOperationFormModel.Mode == TagWriterModel.OperationMode.Encode)
         {
-            var count = TagOperationFormModel.TagOperationCount;
             // Encode mode only, when exactly five operations have succeeded. The found state below
             // follows once the dialog closes, as the caller then runs the write.
-            if (count == 5)
+            if (TagOperationFormModel.TagOperationCount == 5)
             {
                 if (MessageBox.Show("You've encoded 5 tags now. Pretty great, right?" + Environment.NewLine + Environment.NewLine + Resources.CommunityMessageDialog, Resources.Liked, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
@@ -189,9 +187,7 @@ sealed partial class TagOperationForm : DallaRia.UtilityOld.Windows.Controls.For
     {
         // Pairs with the wait cursor shown in OnTagFoundState().
         CursorHelper.RevertCursor();
-        var tagOperationFormModel = TagOperationFormModel;
-        var result = false;
-        tagOperationFormModel.IsEncoding = result;
+        TagOperationFormModel.IsEncoding = false;
         if (tagModel.Exception == null)
         {
             AppState.PlayEncodedSound();
