@@ -86,8 +86,7 @@ static class AppState
         // returns.
         WindowsApp = App.InitApp<WindowsApp>(DallaRia.WindowsApp.Properties.Resources.DALLARIA_WINDOWSAPP_APP_URL, subKey, opAdd, false);
         {
-            string errorMesageText = "Test";
-            RemoveRegistryValue(errorMesageText);
+            RemoveRegistryValue("Test");
         }
         {
             // A non-empty "Add" value is taken as the client id and then deleted. Guid.Parse

@@ -43,7 +43,7 @@ static class Program
                 SystemInfo.SystemInfoGenerating += (sender, e) =>
                 {
                     var extraData = new System.Text.StringBuilder();
-                    var stringBuilder = extraData.AppendFormat("Reader: {0}{1}"
+                    extraData.AppendFormat("Reader: {0}{1}"
                                                 , AppState.NfcController.NfcReaderAdapter.ReaderName
                                                 , Environment.NewLine);
 
@@ -65,8 +65,7 @@ static class Program
                         var frm = sender as DallaRia.UtilityOld.Windows.Controls.Form;
                         if (frm != null)
                         {
-                            var controlName =
-                                (sender as DallaRia.UtilityOld.Windows.Controls.Form).CurrentScreenControlName;
+                            var controlName = frm.CurrentScreenControlName;
                         }
                         else if (sender is DallaRia.UtilityOld.Windows.Controls.View)
                         {
@@ -104,11 +103,11 @@ static class Program
                         Console.WriteLine(string.Format("Error detected. Title: {0}"
                                         + "  Description: {1}"
                                         , e.AppException.Title
-                                        , ((Exception)e.AppException).Message), true);
+                                        , e.AppException.Message), true);
 
-                        if (((Exception)e.AppException).InnerException != null)
+                        if (e.AppException.InnerException != null)
                         {
-                            Console.WriteLine(((Exception)e.AppException).InnerException.ToString(), true);
+                            Console.WriteLine(e.AppException.InnerException.ToString(), true);
                         }
 
                         Console.ForegroundColor = savedColor;
