@@ -246,7 +246,7 @@ namespace DallaRia.WindowsApp.Tests
                 Assert.Equal(credits.NfcSdkText, TestHost.Get<Control>(about, "nfcSdkLabel").Text);
                 Assert.Equal(credits.CopyrightText, TestHost.Get<Control>(about, "copyrightLabel").Text);
                 Assert.Equal(credits.JsonNetText, TestHost.Get<Control>(about, "jsonNetLinkLabel").Text);
-                Assert.Equal(credits.DapforNetGridText, TestHost.Get<Control>(about, "dapforNetGridLabel").Text);
+                Assert.Equal(credits.DapforNetGridText, TestHost.Get<Control>(about, "dapforNetGridLinkLabel").Text);
                 Assert.Equal(credits.UtilityText, TestHost.Get<Control>(about, "utilityLabel").Text);
 
                 var link = TestHost.Get<LinkLabel>(about, "encoderLinkLabel");

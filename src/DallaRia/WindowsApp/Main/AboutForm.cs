@@ -25,10 +25,8 @@ namespace DallaRia.WindowsApp.Main
             AddDataBinding<DallaRia.UtilityOld.Windows.Controls.Label, AboutModel>(nfcSdkLabel, p => p.Text, p => p.NfcSdkText);
             AddDataBinding<DallaRia.UtilityOld.Windows.Controls.Label, AboutModel>(copyrightLabel, p => p.Text, p => p.CopyrightText);
             AddDataBinding<DallaRia.UtilityOld.Windows.Controls.LinkLabel, AboutModel>(jsonNetLinkLabel, p => p.Text, p => p.JsonNetText);
-            // The field is a LinkLabel despite its name; its click goes to
-            // dapforNetGridLinkLabel_LinkClicked. The third and fourth credit links are not bound
-            // and keep their designer text.
-            AddDataBinding<DallaRia.UtilityOld.Windows.Controls.LinkLabel, AboutModel>(dapforNetGridLabel, p => p.Text, p => p.DapforNetGridText);
+            // The third and fourth credit links are not bound and keep their designer text.
+            AddDataBinding<DallaRia.UtilityOld.Windows.Controls.LinkLabel, AboutModel>(dapforNetGridLinkLabel, p => p.Text, p => p.DapforNetGridText);
             AddDataBinding<DallaRia.UtilityOld.Windows.Controls.Label, AboutModel>(utilityLabel, p => p.Text, p => p.UtilityText);
         }
 
@@ -69,12 +67,10 @@ namespace DallaRia.WindowsApp.Main
         /// </summary>
         public override Control CurrentScreenControl => tabControl.SelectedTab;
 
-        private void websiteLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void encoderLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try
             {
-                // This handler is wired to encoderLinkLabel; no control named websiteLinkLabel
-                // exists.
                 ProcessHelper.OpenUrl(Resources.DALLARIA_WINDOWSAPP_URL);
             }
             catch (Exception ex)
@@ -218,7 +214,7 @@ namespace DallaRia.WindowsApp.Main
         private DallaRia.UtilityOld.Windows.Controls.LinkLabel fourthCreditLinkLabel;
         private DallaRia.UtilityOld.Windows.Controls.Button diagnosticsButton;
         private DallaRia.UtilityOld.Windows.Controls.LinkLabel thirdCreditLinkLabel;
-        private DallaRia.UtilityOld.Windows.Controls.LinkLabel dapforNetGridLabel;
+        private DallaRia.UtilityOld.Windows.Controls.LinkLabel dapforNetGridLinkLabel;
         private DallaRia.UtilityOld.Windows.Controls.Label utilityLabel;
 
         /// <summary>
@@ -239,7 +235,7 @@ namespace DallaRia.WindowsApp.Main
             this.copyrightLabel = new DallaRia.UtilityOld.Windows.Controls.Label();
             this.creditsGroupBox = new DallaRia.UtilityOld.Windows.Controls.GroupBox();
             this.creditsFlowLayoutPanel = new DallaRia.UtilityOld.Windows.Controls.FlowLayoutPanel();
-            this.dapforNetGridLabel = new DallaRia.UtilityOld.Windows.Controls.LinkLabel();
+            this.dapforNetGridLinkLabel = new DallaRia.UtilityOld.Windows.Controls.LinkLabel();
             this.jsonNetLinkLabel = new DallaRia.UtilityOld.Windows.Controls.LinkLabel();
             this.thirdCreditLinkLabel = new DallaRia.UtilityOld.Windows.Controls.LinkLabel();
             this.fourthCreditLinkLabel = new DallaRia.UtilityOld.Windows.Controls.LinkLabel();
@@ -331,7 +327,7 @@ namespace DallaRia.WindowsApp.Main
             this.encoderLinkLabel.TabIndex = 4;
             this.encoderLinkLabel.TabStop = true;
             this.encoderLinkLabel.Text = ResourceStrings.GetString(21243);
-            this.encoderLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.websiteLinkLabel_LinkClicked);
+            this.encoderLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.encoderLinkLabel_LinkClicked);
             // 
             // nfcSdkLabel
             // 
@@ -383,7 +379,7 @@ namespace DallaRia.WindowsApp.Main
             // 
             this.creditsFlowLayoutPanel.AutoSize = true;
             this.creditsFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.creditsFlowLayoutPanel.Controls.Add(this.dapforNetGridLabel);
+            this.creditsFlowLayoutPanel.Controls.Add(this.dapforNetGridLinkLabel);
             this.creditsFlowLayoutPanel.Controls.Add(this.jsonNetLinkLabel);
             this.creditsFlowLayoutPanel.Controls.Add(this.thirdCreditLinkLabel);
             this.creditsFlowLayoutPanel.Controls.Add(this.fourthCreditLinkLabel);
@@ -394,17 +390,17 @@ namespace DallaRia.WindowsApp.Main
             this.creditsFlowLayoutPanel.Size = new System.Drawing.Size(103, 64);
             this.creditsFlowLayoutPanel.TabIndex = 0;
             // 
-            // dapforNetGridLabel
+            // dapforNetGridLinkLabel
             // 
-            this.dapforNetGridLabel.AutoSize = true;
-            this.dapforNetGridLabel.Location = new System.Drawing.Point(3, 0);
-            this.dapforNetGridLabel.Name = ResourceStrings.GetString(20851);
-            this.dapforNetGridLabel.Padding = new System.Windows.Forms.Padding(0, 0, 0, 3);
-            this.dapforNetGridLabel.Size = new System.Drawing.Size(97, 16);
-            this.dapforNetGridLabel.TabIndex = 6;
-            this.dapforNetGridLabel.TabStop = true;
-            this.dapforNetGridLabel.Text = ResourceStrings.GetString(20842);
-            this.dapforNetGridLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.dapforNetGridLinkLabel_LinkClicked);
+            this.dapforNetGridLinkLabel.AutoSize = true;
+            this.dapforNetGridLinkLabel.Location = new System.Drawing.Point(3, 0);
+            this.dapforNetGridLinkLabel.Name = ResourceStrings.GetString(20851);
+            this.dapforNetGridLinkLabel.Padding = new System.Windows.Forms.Padding(0, 0, 0, 3);
+            this.dapforNetGridLinkLabel.Size = new System.Drawing.Size(97, 16);
+            this.dapforNetGridLinkLabel.TabIndex = 6;
+            this.dapforNetGridLinkLabel.TabStop = true;
+            this.dapforNetGridLinkLabel.Text = ResourceStrings.GetString(20842);
+            this.dapforNetGridLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.dapforNetGridLinkLabel_LinkClicked);
             // 
             // jsonNetLinkLabel
             // 
