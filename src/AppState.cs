@@ -25,7 +25,7 @@ static class AppState
     private static AnalyticsTracker analyticsController;
     private static NfcManager nfcController;
     private static SoundPlayer soundPlayerEncoded = new SoundPlayer(DallaRia.WindowsApp.Properties.Resources.encoded);
-    private static SoundPlayer soundPlayerEncoding = new SoundPlayer(DallaRia.WindowsApp.Properties.Resources.encoding_error);
+    private static SoundPlayer soundPlayerEncodingError = new SoundPlayer(DallaRia.WindowsApp.Properties.Resources.encoding_error);
     private static SoundPlayer soundPlayerRead = new SoundPlayer(DallaRia.WindowsApp.Properties.Resources.tag_read);
     private static string subKey = @"Software\DallaRia";
     private static string opAdd = "Add";
@@ -113,7 +113,7 @@ static class AppState
         }
 
         // From here on, every change of Enabled is pushed to the reader adapter.
-        EnabledChanged += new EventHandler<EventArgs>(nfcReaderAdapter_EnabledChangedEvent);
+        EnabledChanged += new EventHandler<EventArgs>(AppState_EnabledChanged);
         AnalyticsController.StartSession();
     }
 
@@ -201,7 +201,7 @@ static class AppState
     {
         if (WindowsApp.PlaySounds)
         {
-            soundPlayerEncoding.Play();
+            soundPlayerEncodingError.Play();
         }
     }
 
@@ -262,7 +262,7 @@ static class AppState
     /// A failure while applying the flag to the adapter goes to ErrorHelper instead of back to the
     /// code that set Enabled.
     /// </summary>
-    private static void nfcReaderAdapter_EnabledChangedEvent(object sender, EventArgs e)
+    private static void AppState_EnabledChanged(object sender, EventArgs e)
     {
         try
         {
